@@ -306,7 +306,7 @@ public class Play1Script : MonoBehaviour
         imi = ImageGO.GetComponent<Image>(); imi.sprite = RedS;
         var texm = GameObject.Find("TextMode").GetComponent<Text>();
         if (PlayerPrefs.GetInt("EasyMode") == 0) { texm.text = "Tiles Hard"; HIGHSCORE = "HighScorePlay1"; } else { HIGHSCORE = "HighScorePlay0"; texm.text = "Tiles Easy"; }
-        Text texte = EasyGO.GetComponent<Text>(); texte.text = "BEST SCORE: " + PlayerPrefs.GetInt("HIGHSCORE").ToString();
+        Text texte = EasyGO.GetComponent<Text>(); texte.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
         texte = ScoreGO.GetComponent<Text>(); texte.text = "";
         Au = GetComponents<AudioSource>();
         int iy = 6; gox1 = GameObject.Find("Button" + iy.ToString()); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
@@ -1299,6 +1299,41 @@ public class Play1Script : MonoBehaviour
         bti = GameObject.Find(BtBl); imi = bti.GetComponent<Image>();
         if ((int)(Time.time * 10f) % 2 == 1) imi.sprite = RedS; else imi.sprite = Colo;
     }
+    void DiChuyen()
+    {
+        for (int i = 1; i < 21; i++)
+        {
+            gox = GameObject.Find("Button" + i.ToString());
+            Vt3Tam = gox.transform.position; Vt3Tam.y -= Speed * Time.deltaTime; gox.transform.position = Vt3Tam;
+        }
+        gox1 = GameObject.Find("Button100");
+        for (int i = 1; i < 21; i += 4)
+        {
+            gox = GameObject.Find("Button" + i.ToString());
+            if (gox.transform.position.y >= gox1.transform.position.y) continue;
+            for (int j = i; j < i + 4; j++)
+            {
+                imx = GameObject.Find("Button" + j.ToString()).GetComponent<Image>();
+                if (imx.sprite == BlackS)
+                {
+                    NhomBi = i; ButtonBiBlink = "Button" + j.ToString(); MauBiBlink = BlackS; Speed = 0; PlayFail(); KTChuyenNguoc = true;
+                    return;
+                }
+            }
+            if (BienChayMau < DoDaiBai - 1) BienChayMau += 1; else BienChayMau = 0;
+            for (int j = i; j < i + 4; j++)
+            {
+                gox = GameObject.Find("Button" + j.ToString());
+                Vt3Tam = gox.transform.position; Vt3Tam.y += kcc; gox.transform.position = Vt3Tam;
+                imx = gox.GetComponent<Image>(); imx.sprite = WhiteS;
+            }
+            for (int k = 0; k < MotHai[BienChayMau]; k++)
+            {
+                if (PosRD < 100) PosRD += 1; else PosRD = 0;
+                gox = GameObject.Find("Button" + (i + RanDArray[PosRD] - 1).ToString()); imx = gox.GetComponent<Image>(); imx.sprite = BlackS;
+            }
+        }
+    }
     bool KTSetKetThuc;
     void Update()
     {
@@ -1363,6 +1398,7 @@ public class Play1Script : MonoBehaviour
             ButtonBiBlink = "Button" + j.ToString(); MauBiBlink = BlackS; BDDemBlink = Time.time; KTBlink = true; PlayFail();
             KetThuc = true;
         }
+        if (BatDau && !KetThuc) DiChuyen();
         if (KTChuyenNguoc)
         {
             for (int i = 1; i < 21; i++)

@@ -1952,6 +1952,65 @@ public class Play3Script : MonoBehaviour {
 
 
 
+	/// <summary>
+	/// Scrolls the tiles down at Speed. A row that has left the screen below Button100 ends the run
+	/// when it still holds a black tile; else it comes back at the top with the next step's tiles,
+	/// or all white for a rest.
+	/// </summary>
+	void DiChuyen() {
+		for (int i = 1; i < 21; i++) {
+			gox = GameObject.Find ("Button" + i.ToString ());
+			Vt3Tam = gox.transform.position;
+			Vt3Tam.y = Vt3Tam.y - Speed * Time.deltaTime;
+			gox.transform.position = Vt3Tam;
+		}
+		gox1 = GameObject.Find ("Button100");
+		for (int i = 1; i < 21; i = i + 4) {
+			gox = GameObject.Find ("Button" + i.ToString ());
+			if (gox.transform.position.y >= gox1.transform.position.y) {
+				continue;
+			}
+			for (int j = i; j < i + 4; j++) {
+				gox = GameObject.Find ("Button" + j.ToString ());
+				imx = gox.GetComponent<Image> ();
+				if (imx.sprite == BlackS) {
+					NhomBi = i;
+					ButtonBiBlink = gox.name;
+					MauBiBlink = BlackS;
+					Speed = 0f;
+					PlayFail ();
+					KTChuyenNguoc = true;
+					return;
+				}
+			}
+			if (BienChayMau < DoDaiBai - 1) {
+				BienChayMau++;
+			} else {
+				BienChayMau = 0;
+			}
+			for (int j = i; j < i + 4; j++) {
+				gox = GameObject.Find ("Button" + j.ToString ());
+				Vt3Tam = gox.transform.position;
+				Vt3Tam.y = Vt3Tam.y + kcc;
+				gox.transform.position = Vt3Tam;
+				imx = gox.GetComponent<Image> ();
+				imx.sprite = WhiteS;
+			}
+			if (BaiDuocChon [BienChayMau] != string.Empty) {
+				for (int k = 0; k < MotHai [BienChayMau]; k++) {
+					if (PosRD < 100) {
+						PosRD++;
+					} else {
+						PosRD = 0;
+					}
+					gox = GameObject.Find ("Button" + (i + RanDArray [PosRD] - 1).ToString ());
+					imx = gox.GetComponent<Image> ();
+					imx.sprite = BlackS;
+				}
+			}
+		}
+	}
+
 	void Update() {
 		// KTSetKetThuc makes this block run only once per run, so diamonds and the best score are
 		// not added again on later frames.
@@ -2067,6 +2126,9 @@ public class Play3Script : MonoBehaviour {
 				PlayFail ();
 				KetThuc=true;
 			}
+		}
+		if (BatDau && !KetThuc) {
+			DiChuyen ();
 		}
 		// Moves every tile up by kc (one row's height). The four tiles of group NhomBi are then
 		// reset to the bottom row's y and turned white, and the run is ended with a blink.
