@@ -130,12 +130,11 @@ public static class Host
 
     static void Show()
     {
-        var rows = Enumerable.Range(0, 5).Select(row => GameObject.Find("Button" + (row * 4 + 1))).OrderByDescending(first => first.transform.position.y);
-        foreach (var first in rows)
+        foreach (int first in new[] { 1, 5, 9, 13, 17 }.OrderByDescending(i => GameObject.Find("Button" + i).transform.position.y))
         {
-            int number = int.Parse(first.name.Substring(6));
-            var tiles = Enumerable.Range(number, 4).Select(i => GameObject.Find("Button" + i).GetComponent<Image>().sprite.name);
-            Console.WriteLine("y=" + first.transform.position.y.ToString("0", CultureInfo.InvariantCulture) + " " + first.name + ": " + string.Join(" ", tiles));
+            var tiles = Enumerable.Range(first, 4).Select(i => GameObject.Find("Button" + i).GetComponent<Image>().sprite.name);
+            float y = GameObject.Find("Button" + first).transform.position.y;
+            Console.WriteLine("y=" + y.ToString("0", CultureInfo.InvariantCulture) + " Button" + first + ": " + string.Join(" ", tiles));
         }
         Console.WriteLine("canvases: " + string.Join(" ", Canvases.Where(name => GameObject.Find(name).GetComponent<Canvas>().enabled)));
         Console.WriteLine(string.Join(" ", new[] { "TextSong", "TextMode", "TextDiamonds", "EasyGO", "ScoreGO" }.Select(name => name + "=[" + GameObject.Find(name).GetComponent<Text>().text + "]")));
