@@ -140,15 +140,14 @@ public class Play1Script : MonoBehaviour
 			});
 
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "YOUR_LEADERBOARD_ID_3",
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2", 9999), "YOUR_LEADERBOARD_ID_3",
 			(bool success) => {
 			});
 
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "YOUR_LEADERBOARD_ID_4",
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3", 9999), "YOUR_LEADERBOARD_ID_4",
 			(bool success) => {
 			});
-        Social.ShowLeaderboardUI();
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "YOUR_LEADERBOARD_ID_5",
 			(bool success) => {
 			});
@@ -157,7 +156,6 @@ public class Play1Script : MonoBehaviour
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "YOUR_LEADERBOARD_ID_6",
 			(bool success) => {
 			});
-        Social.ShowLeaderboardUI();
         Social.ShowLeaderboardUI();
     }
     #region InitMusic
@@ -272,7 +270,7 @@ public class Play1Script : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("Un10") == 0)
             {
-                if (PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300)
+                if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 300)
                 {
                     PlayerPrefs.SetInt("Un10", 1);
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_10", 100.0f, (bool success) =>
@@ -282,7 +280,7 @@ public class Play1Script : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("Un11") == 0)
             {
-                if (PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200)
+                if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 200)
                 {
                     PlayerPrefs.SetInt("Un11", 1);
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_11", 100.0f, (bool success) =>
@@ -447,15 +445,17 @@ public class Play1Script : MonoBehaviour
     }
     public int[] s;
     public int[] p;
+    static bool DaMakePool;
     void Awake()
     {
         Application.targetFrameRate = 90;
-        s = new int[61]; p = new int[61];
+        s = new int[63]; p = new int[63];
         string soundpiano = "s";
         if (PlayerPrefs.GetInt("Piano") == 0) soundpiano = "g";
-        if (PlayerPrefs.GetInt("DaLoadSound") == 0)
+        if (PlayerPrefs.GetInt("DaLoadSound") == 0 || !DaMakePool)
         {
             AndroidNativeAudio.makePool(16);
+            DaMakePool = true;
             for (int i = 0; i < 61; i++)
             {
                 s[i] = AndroidNativeAudio.load(soundpiano + (i + 1).ToString() + ".wav", false);
@@ -555,7 +555,7 @@ public class Play1Script : MonoBehaviour
                     gox1 = GameObject.Find("Button" + i.ToString()); imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0; KetThuc = true; BDDemBlink = Time.time; MauBiBlink = BlackS; ButtonBiBlink = "Button" + i.ToString(); PlayFail(); KTBlink = true;
                         }
@@ -594,7 +594,7 @@ public class Play1Script : MonoBehaviour
                     gox1 = GameObject.Find("Button" + i.ToString()); imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0; KetThuc = true; BDDemBlink = Time.time; MauBiBlink = BlackS; ButtonBiBlink = "Button" + i.ToString(); PlayFail(); KTBlink = true;
                         }
@@ -632,7 +632,7 @@ public class Play1Script : MonoBehaviour
                     gox1 = GameObject.Find("Button" + i.ToString()); imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0; KetThuc = true; BDDemBlink = Time.time; MauBiBlink = BlackS; ButtonBiBlink = "Button" + i.ToString(); PlayFail(); KTBlink = true;
                         }
@@ -670,7 +670,7 @@ public class Play1Script : MonoBehaviour
                     gox1 = GameObject.Find("Button" + i.ToString()); imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0; KetThuc = true; BDDemBlink = Time.time; MauBiBlink = BlackS; ButtonBiBlink = "Button" + i.ToString(); PlayFail(); KTBlink = true;
                         }
@@ -1568,6 +1568,7 @@ public class Play1Script : MonoBehaviour
             AndroidNativeAudio.unload(s[i]);
         }
         AndroidNativeAudio.releasePool();
+        PlayerPrefs.SetInt("DaLoadSound", 0);
         ClickS.Play();
         Time.timeScale = 1f;
         SceneManager.LoadScene("Menu");

@@ -108,6 +108,7 @@ public class Play2Script : MonoBehaviour {
 	private string[] BaiDuocChon;
 	public int ktint;
 	public int[] s, p;
+	static bool DaMakePool;
 	
 	public void ShareClick() {
 		ClickS.Play ();
@@ -145,14 +146,12 @@ public class Play2Script : MonoBehaviour {
 		
 		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", (bool success) => { });
 		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", (bool success) => { });
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", (bool success) => { });
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", (bool success) => { });
+		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2", 9999), "LEADERBOARD_ID_PLAY2", (bool success) => { });
+		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3", 9999), "LEADERBOARD_ID_PLAY3", (bool success) => { });
 		
-		Social.ShowLeaderboardUI ();
 		
 		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", (bool success) => { });
 		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", (bool success) => { });
-		Social.ShowLeaderboardUI ();
 		
 		Social.ShowLeaderboardUI ();  // Call up the ranking interface.
 	}
@@ -218,14 +217,14 @@ public class Play2Script : MonoBehaviour {
 			}
 			// update nhiệm vụ 10.
 			if (PlayerPrefs.GetInt ("Un10") == 0) {
-				if (PlayerPrefs.GetInt ("HighScorePlay2") < 300 || PlayerPrefs.GetInt ("HighScorePlay3") < 300) {
+				if (PlayerPrefs.GetInt ("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt ("HighScorePlay3", 9999) < 300) {
 					PlayerPrefs.SetInt ("Un10", 1);
 					Social.ReportProgress ("ACHIEVEMENT_ID_10", 100.0, (bool success) => { });
 				}
 			}
 			// update nhiệm vụ 11.
 			if (PlayerPrefs.GetInt ("Un11") == 0) {
-				if (PlayerPrefs.GetInt ("HighScorePlay2") < 200 || PlayerPrefs.GetInt ("HighScorePlay3") < 200) {
+				if (PlayerPrefs.GetInt ("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt ("HighScorePlay3", 9999) < 200) {
 					PlayerPrefs.SetInt ("Un11", 1);
 					Social.ReportProgress ("ACHIEVEMENT_ID_11", 100.0, (bool success) => { });
 				}
@@ -275,7 +274,7 @@ public class Play2Script : MonoBehaviour {
 
 		Text textx = EasyGO.GetComponent<Text> ();    // hiện BESTSCORE.
 		
-		if (PlayerPrefs.GetInt (HIGHSCORE) < 9999) {
+		if (PlayerPrefs.GetInt (HIGHSCORE, 9999) < 9999) {
 			textx.text = "BEST SCORE: " + PlayerPrefs.GetInt (HIGHSCORE).ToString ();
 		} else {
 			textx.text = "BEST SCORE: ---";
@@ -448,16 +447,17 @@ public class Play2Script : MonoBehaviour {
 		// sử dụng file sound độ dài 300 ms.
 		// mỗi phím nhạc có 2 tần số: 1 là sound, 2 là đặt cho biến global để chứa lại id của sound, lần vào lúc sau sẽ nhanh.
 		
-		s = new int[61];	// chứa id của sound.
-		p = new int[61];    // chứa id của instance sound từ sound.
+		s = new int[63];	// chứa id của sound.
+		p = new int[63];    // chứa id của instance sound từ sound.
 		
 		string pno = "s";
 		if (PlayerPrefs.GetInt ("Piano") == 0) {
 			pno = "g";
 		}
 		
-		if (PlayerPrefs.GetInt ("DaLoadSound") == 0) { // lần đầu load sound.
+		if (PlayerPrefs.GetInt ("DaLoadSound") == 0 || !DaMakePool) { // lần đầu load sound.
 			AndroidNativeAudio.makePool (16); // pool 16 sound khác nhau được play liên tục (3 đuôi nhạc).
+			DaMakePool = true;
 			
 			for (var i = 0; i < 61; i++) {
 				s [i] = AndroidNativeAudio.load (pno + (i + 1).ToString () + ".wav", false, null);     
@@ -889,7 +889,7 @@ public class Play2Script : MonoBehaviour {
 			KetThuc = true;
 			BDDemBlink = Time.time;
 			
-			if (PlayerPrefs.GetInt (HIGHSCORE) > CrScore) { // kiểm tra mặc định là medium.
+			if (PlayerPrefs.GetInt (HIGHSCORE, 9999) > CrScore) { // kiểm tra mặc định là medium.
 				PlayerPrefs.SetInt (HIGHSCORE, CrScore); // lưu kỷ lục - kiểm tra có kỷ lục thì kỷ lục bằng với điểm mới - lưu vào pref.
 				KTHighScore = true;
 				textnewbest = EasyGO.GetComponent<Text> ();
@@ -1237,6 +1237,7 @@ public class Play2Script : MonoBehaviour {
 		}
 		
 		AndroidNativeAudio.releasePool ();
+		PlayerPrefs.SetInt ("DaLoadSound", 0);
 		Time.timeScale = 1;
 		SceneManager.LoadScene ("Menu");
 	}

@@ -147,6 +147,7 @@ public class Play3Script : MonoBehaviour {
 
 	public int[] s;
 	public int[] p;
+	static bool DaMakePool;
 
 	/// <summary>
 	/// Sets up the play scene. It runs after Awake, so s, EasyM and SoLanPlayNew are already
@@ -228,14 +229,14 @@ public class Play3Script : MonoBehaviour {
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un10") == 0) {
-				if (PlayerPrefs.GetInt ("HighScorePlay2") < 300 ||PlayerPrefs.GetInt ("HighScorePlay3") < 300) {
+				if (PlayerPrefs.GetInt ("HighScorePlay2", 9999) < 300 ||PlayerPrefs.GetInt ("HighScorePlay3", 9999) < 300) {
 					PlayerPrefs.SetInt ("Un10", 1);
 					Social.ReportProgress ("ACHIEVEMENT_ID_10", 100.0f, (success) => {
 					});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un11") == 0) {
-				if (PlayerPrefs.GetInt ("HighScorePlay2") < 200 ||PlayerPrefs.GetInt ("HighScorePlay3") < 200) {
+				if (PlayerPrefs.GetInt ("HighScorePlay2", 9999) < 200 ||PlayerPrefs.GetInt ("HighScorePlay3", 9999) < 200) {
 					PlayerPrefs.SetInt ("Un11", 1);
 					Social.ReportProgress ("ACHIEVEMENT_ID_11", 100.0f, (success) => {
 					});
@@ -505,19 +506,22 @@ public class Play3Script : MonoBehaviour {
 	void Awake () {
 		// Caps the frame rate so tap and timer checks get frequent frames.
 		Application.targetFrameRate=80;
-				// There are 61 sample slots, one per loaded note file.
-				s=new int[61];
-				p=new int[61];
+				// There are 63 sample slots: one per loaded note file, and two silent ones for the
+				// 'M' and '?' notes, which have no file.
+				s=new int[63];
+				p=new int[63];
 		// The sample prefix depends on the "Piano" setting: "s" by default and "g" when it is 0.
 		// Files are named prefix + 1..61 + ".wav".
 		string tmps = "s";
 	if (PlayerPrefs.GetInt ("Piano") == 0) {
 			tmps = "g";
 			}
-				// Samples are loaded only once. The returned ids are stored as InitSound0..60 and
-				// read back on later scene loads instead of being loaded again.
-				if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
+				// Samples are loaded once a run of the app, and again after Home has freed them. The
+				// returned ids are stored as InitSound0..60 and read back on later scene loads instead
+				// of being loaded again.
+				if (PlayerPrefs.GetInt ("DaLoadSound") == 0 || !DaMakePool) {
 					AndroidNativeAudio.makePool (16);
+					DaMakePool = true;
 					for (int i = 0; i < 61; i++) {
 							s [i] = AndroidNativeAudio.load (tmps + (i + 1).ToString () + ".wav", false, null);
 							PlayerPrefs.SetInt ("InitSound" + i.ToString (), s [i]);
@@ -706,7 +710,7 @@ public class Play3Script : MonoBehaviour {
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
 					if ((imx1.sprite == BlackS)) {
-						if(gox.transform.position.y>gox1.transform.position.y )
+						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
 							KetThuc=true;
@@ -779,7 +783,7 @@ public class Play3Script : MonoBehaviour {
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
 					if ((imx1.sprite == BlackS)) {
-						if(gox.transform.position.y>gox1.transform.position.y )
+						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
 							KetThuc=true;
@@ -838,7 +842,7 @@ public class Play3Script : MonoBehaviour {
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
 					if ((imx1.sprite == BlackS)) {
-						if(gox.transform.position.y>gox1.transform.position.y )
+						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
 							KetThuc=true;
@@ -897,7 +901,7 @@ public class Play3Script : MonoBehaviour {
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
 					if ((imx1.sprite == BlackS)) {
-						if(gox.transform.position.y>gox1.transform.position.y )
+						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
 							KetThuc=true;
@@ -2463,6 +2467,7 @@ public class Play3Script : MonoBehaviour {
 			AndroidNativeAudio.unload (s [i]);
 		}
 		AndroidNativeAudio.releasePool ();
+		PlayerPrefs.SetInt ("DaLoadSound", 0);
 		ClickS.Play ();
 		Time.timeScale = 1f;
 		SceneManager.LoadScene("Menu");
@@ -2517,12 +2522,10 @@ public class Play3Script : MonoBehaviour {
 		}
 		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay0"), "LEADERBOARD_ID_1", (bool success) => {});
 		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay1"), "LEADERBOARD_ID_2", (bool success) => {});
-		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay2"), "LEADERBOARD_ID_3", (bool success) => {});
-		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay3"), "LEADERBOARD_ID_4", (bool success) => {});
-		Social.ShowLeaderboardUI();
+		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay2", 9999), "LEADERBOARD_ID_3", (bool success) => {});
+		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay3", 9999), "LEADERBOARD_ID_4", (bool success) => {});
 		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay4"), "LEADERBOARD_ID_5", (bool success) => {});
 		Social.ReportScore(PlayerPrefs.GetInt ("HighScorePlay5"), "LEADERBOARD_ID_6", (bool success) => {});
-		Social.ShowLeaderboardUI();
 		Social.ShowLeaderboardUI();
 	}
 

@@ -20,7 +20,7 @@ public class Play2Tests
     [Fact]
     public void TapStepsTheGridDownAndTheLastStepEndsTheRunWithTheTime()
     {
-        Game.Load("Play2", "BaiChon=7", "HighScorePlay2=9999");
+        Game.Load("Play2", "BaiChon=7");
         Assert.Equal("BEST SCORE: ---", Game.Text("EasyGO"));
         var next = Enumerable.Range(9, 4).Select(Game.Tile).ToArray();
         Assert.DoesNotContain("[audio]", Game.Do("click Button6"));

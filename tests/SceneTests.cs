@@ -88,6 +88,8 @@ public class SceneTests
 
             Assert.False(Host.Command("click Home"));
             Assert.Equal(0, AndroidNativeAudio.play(PlayerPrefs.GetInt("InitSound0"), 1f, -1f, 1, 0, 1f));
+            Game.Reload(scene);
+            Assert.Contains("[audio]", Game.Do("click Button6", "wait 0.1"));
         }
     }
 
@@ -109,13 +111,14 @@ public class SceneTests
     {
         foreach (var scene in Scenes)
         {
-            var shown = Game.Load(scene, "BaiChon=1", "DaLogin=1", "SoLanPlayNew=20", "HighScorePlay1=301", "HighScorePlay2=9999", "HighScorePlay3=9999");
+            var shown = Game.Load(scene, "BaiChon=1", "DaLogin=1", "SoLanPlayNew=20", "HighScorePlay1=301", "HighScorePlay3=250");
             Assert.Single(Regex.Matches(shown, "ACHIEVEMENT_ID_1 "));
             Assert.Single(Regex.Matches(shown, "ACHIEVEMENT_ID_2 "));
             Assert.Single(Regex.Matches(shown, "ACHIEVEMENT_ID_8 "));
             Assert.DoesNotContain("ACHIEVEMENT_ID_3 ", shown);
             Assert.DoesNotContain("ACHIEVEMENT_ID_9 ", shown);
-            Assert.DoesNotContain("ACHIEVEMENT_ID_10 ", shown);
+            Assert.Single(Regex.Matches(shown, "ACHIEVEMENT_ID_10 "));
+            Assert.DoesNotContain("ACHIEVEMENT_ID_11 ", shown);
             Assert.DoesNotContain("[social]", Game.Reload(scene));
         }
         Assert.DoesNotContain("[social]", Game.Load("Play1", "BaiChon=1", "SoLanPlayNew=20"));
