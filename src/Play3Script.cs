@@ -669,21 +669,21 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt5=true;
 				CrScore++;
-				// BienChay12 counts this tap plus any other column already tapped in the same row.
-				int BienChay12 = 1;
+				// DemKt counts this tap plus any other column already tapped in the same row.
+				int DemKt = 1;
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				// The step advances only when the row's tap count equals what MotHai requires.
 				// Otherwise a timer starts, and Update ends the run if the second tile is not
 				// tapped within TGGiuaHaiPhim.
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -749,17 +749,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt6=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -808,17 +808,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt7=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -867,17 +867,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt8=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -931,17 +931,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt5=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -993,17 +993,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt6=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1052,17 +1052,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt7=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1111,17 +1111,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt8=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1173,17 +1173,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt5=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1232,17 +1232,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt6=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1291,17 +1291,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt7=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1350,17 +1350,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt8=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1412,17 +1412,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt5=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1471,17 +1471,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt6=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1530,17 +1530,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt7=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1589,17 +1589,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt8=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1651,17 +1651,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt5=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1710,17 +1710,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt6=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1769,17 +1769,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt7=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt8) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
@@ -1828,17 +1828,17 @@ public class Play3Script : MonoBehaviour {
 				imx.sprite=BlueS;
 				Kt8=true;
 				CrScore++;
-				int BienChay12 = 1;
+				int DemKt = 1;
 				if (Kt5) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt6) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
 				if (Kt7) {
-					BienChay12 = BienChay12 +1;
+					DemKt = DemKt +1;
 				}
-				if (BienChay12 == MotHai[BienChay]) {
+				if (DemKt == MotHai[BienChay]) {
 					ChuyenMau();
 					KTPhim1 = false;
 				} else {
