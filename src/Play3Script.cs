@@ -269,25 +269,25 @@ public class Play3Script : MonoBehaviour {
 		Image imid = ImageGO.GetComponent<Image> ();
 		imid.sprite = RedS;
 
-		Text HardText = GameObject.Find ("TextMode").GetComponent<Text> ();
+		Text texm = GameObject.Find ("TextMode").GetComponent<Text> ();
 		// Hard and easy modes keep separate best scores: HighScorePlay5 for hard and
 		// HighScorePlay4 for easy.
 		if (PlayerPrefs.GetInt ("EasyMode") == 0) {
-			HardText.text="Tiles Hard";
+			texm.text="Tiles Hard";
 			HIGHSCORE = "HighScorePlay5";
 		}
 		else {
 			HIGHSCORE = "HighScorePlay4";
-			HardText.text="Tiles Easy";
+			texm.text="Tiles Easy";
 		}
 
 
 
 
-		Text IDM=EasyGO.GetComponent<Text>();
-		IDM.text="BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString ();
-		IDM=ScoreGO.GetComponent<Text>();
-		IDM.text=string.Empty;
+		Text texte=EasyGO.GetComponent<Text>();
+		texte.text="BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString ();
+		texte=ScoreGO.GetComponent<Text>();
+		texte.text=string.Empty;
 
 		Au = GetComponents<AudioSource> ();
 
@@ -332,13 +332,13 @@ public class Play3Script : MonoBehaviour {
 			// from 1 to SoBaiUnlock. With 3 songs unlocked, it picks 1, 2 or 3. If none are
 			// unlocked, Range(1, 1) returns 1, nothing matches, and no song is assigned here.
 			int BaiRanDom = UnityEngine.Random.Range (1, SoBaiUnlock + 1);
-			int num1 = 0;
+			int demlock = 0;
 			// Walks the bought songs again and takes the BaiRanDom-th one. For example, if Buy2,
 			// Buy5 and Buy9 are set and BaiRanDom is 2, song 5 is chosen.
 			for (int i = 1; i < 20; i++) {
 				if (PlayerPrefs.GetInt ("Buy" + i.ToString ()) == 1) {
-					num1++;
-					if (num1 == BaiRanDom) {
+					demlock++;
+					if (demlock == BaiRanDom) {
 						switch (i) {
 						case 1:
 							BaiDuocChon = Bai1;
@@ -512,9 +512,9 @@ public class Play3Script : MonoBehaviour {
 				p=new int[63];
 		// The sample prefix depends on the "Piano" setting: "s" by default and "g" when it is 0.
 		// Files are named prefix + 1..61 + ".wav".
-		string tmps = "s";
+		string soundpiano = "s";
 	if (PlayerPrefs.GetInt ("Piano") == 0) {
-			tmps = "g";
+			soundpiano = "g";
 			}
 				// Samples are loaded once a run of the app, and again after Home has freed them. The
 				// returned ids are stored as InitSound0..60 and read back on later scene loads instead
@@ -523,7 +523,7 @@ public class Play3Script : MonoBehaviour {
 					AndroidNativeAudio.makePool (16);
 					DaMakePool = true;
 					for (int i = 0; i < 61; i++) {
-							s [i] = AndroidNativeAudio.load (tmps + (i + 1).ToString () + ".wav", false, null);
+							s [i] = AndroidNativeAudio.load (soundpiano + (i + 1).ToString () + ".wav", false, null);
 							PlayerPrefs.SetInt ("InitSound" + i.ToString (), s [i]);
 						}
 						PlayerPrefs.SetInt ("DaLoadSound", 1);
@@ -1931,8 +1931,8 @@ public class Play3Script : MonoBehaviour {
 	/// Shows the final score and plays three fixed samples together as the failure sound.
 	/// </summary>
 	void PlayFail() {
-		Text IDM=ScoreGO.GetComponent<Text>();
-		IDM.text=CrScore.ToString();
+		Text texte=ScoreGO.GetComponent<Text>();
+		texte.text=CrScore.ToString();
 
 		p [10] = AndroidNativeAudio.play (s [10], 1f, -1f, 1, 0, 1f);
 		p [20] = AndroidNativeAudio.play (s [20], 1f, -1f, 1, 0, 1f);
@@ -2034,16 +2034,16 @@ public class Play3Script : MonoBehaviour {
 				textnewbest=EasyGO.GetComponent<Text>();
 				textnewbest.text="NEW BEST SCORE";
 				KTHighScore=true;
-				Text IDM=ScoreGO.GetComponent<Text>();
-				IDM.text=CrScore.ToString();
+				Text texte=ScoreGO.GetComponent<Text>();
+				texte.text=CrScore.ToString();
 				HSS.Play ();
 			} else {
 				imi = ImageGO.GetComponent<Image> ();
 				imi.sprite=RedS;
-				Text IDM=EasyGO.GetComponent<Text>();
-				IDM.text="BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString ();
-				IDM=ScoreGO.GetComponent<Text>();
-				IDM.text=CrScore.ToString();
+				Text texte=EasyGO.GetComponent<Text>();
+				texte.text="BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString ();
+				texte=ScoreGO.GetComponent<Text>();
+				texte.text=CrScore.ToString();
 				FailS.Play ();
 			}
 		}
