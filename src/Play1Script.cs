@@ -307,10 +307,10 @@ public class Play1Script : MonoBehaviour
         Text texte = EasyGO.GetComponent<Text>(); texte.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
         texte = ScoreGO.GetComponent<Text>(); texte.text = "";
         Au = GetComponents<AudioSource>();
-        int iy = 6; gox1 = GameObject.Find("Button" + iy.ToString()); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
-        iy = 11; gox1 = GameObject.Find("Button" + iy.ToString()); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
-        iy = 14; gox1 = GameObject.Find("Button" + iy.ToString()); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
-        iy = 20; gox1 = GameObject.Find("Button" + iy.ToString()); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
+        gox1 = GameObject.Find("Button6"); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
+        gox1 = GameObject.Find("Button11"); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
+        gox1 = GameObject.Find("Button14"); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
+        gox1 = GameObject.Find("Button20"); imx1 = gox1.GetComponent<Image>(); imx1.sprite = BlackS;
 
         if (PlayerPrefs.GetInt("BaiChon") == 0) // chon bai cua app
         {

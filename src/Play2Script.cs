@@ -287,8 +287,7 @@ public class Play2Script : MonoBehaviour {
 		Au = GetComponents<AudioSource> ();  // mảng chứa các âm thanh.
 		
 		// sắp xếp các button đen.
-		int crNumberbtb6 = 6;
-		GameObject btb6 = GameObject.Find("Button" + crNumberbtb6.ToString());
+		GameObject btb6 = GameObject.Find("Button6");
 		Image imb6 = btb6.GetComponent<Image>();
 		imb6.sprite = BlackS;
 		

@@ -291,27 +291,21 @@ public class Play3Script : MonoBehaviour {
 
 		Au = GetComponents<AudioSource> ();
 
-		int bg;
-
 		// Buttons 6, 11, 14 and 20 start black. This gives one tile in each of the first four
 		// rows, matching the four single-tap steps set in Init.
-		bg = 6;
-		gox = GameObject.Find ("Button" + bg.ToString ());
+		gox = GameObject.Find ("Button6");
 		imi = gox.GetComponent<Image> ();
 		imi.sprite = BlackS;
 
-		bg = 11;
-		gox = GameObject.Find ("Button" + bg.ToString ());
+		gox = GameObject.Find ("Button11");
 		imi = gox.GetComponent<Image> ();
 		imi.sprite = BlackS;
 
-		bg = 14;
-		gox = GameObject.Find ("Button" + bg.ToString ());
+		gox = GameObject.Find ("Button14");
 		imi = gox.GetComponent<Image> ();
 		imi.sprite = BlackS;
 
-		bg = 20;
-		gox = GameObject.Find ("Button" + bg.ToString ());
+		gox = GameObject.Find ("Button20");
 		imi = gox.GetComponent<Image> ();
 		imi.sprite = BlackS;
 
