@@ -952,7 +952,7 @@ public class Play2Script : MonoBehaviour {
 		// tính điểm và kết thúc.
 		if (BatDau && !KetThuc) {
 			TongTG = Time.time - BatDauDem;  // sai số chỉ là quà trình chạy như vậy nên sẽ rất nhỏ.
-			CS = ((float) TongTG / (float) DoDaiBai) * 1000f / (1f + 0.1f * ((float) DoDaiBai / (float)DoDaiMin));
+			CS = (TongTG / DoDaiBai) * 1000f / (1f + 0.1f * ((float) DoDaiBai / DoDaiMin));
 		} // về lý thuyết mỗi tổ hợp phím là 100 điểm.
 		
 		// chuyển màu.

@@ -703,7 +703,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -776,7 +776,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -835,7 +835,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -894,7 +894,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -959,7 +959,7 @@ public class Play3Script : MonoBehaviour {
 				
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						// The added !KetThuc stops a second failure from firing inside the same
 						// loop after the first one has already ended the run.
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
@@ -1020,7 +1020,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1079,7 +1079,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1138,7 +1138,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1200,7 +1200,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1259,7 +1259,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1318,7 +1318,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1377,7 +1377,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1439,7 +1439,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1498,7 +1498,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1557,7 +1557,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1616,7 +1616,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1678,7 +1678,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1737,7 +1737,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1796,7 +1796,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1855,7 +1855,7 @@ public class Play3Script : MonoBehaviour {
 
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
-					if ((imx1.sprite == BlackS)) {
+					if (imx1.sprite == BlackS) {
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
 							Speed =0;
@@ -1940,7 +1940,7 @@ public class Play3Script : MonoBehaviour {
 	void BlinkB(string BtBl,Sprite Colo) {
 		bti = GameObject.Find (BtBl);
 		imi = bti.GetComponent<Image> ();
-		if (((int) (Time.time * 10)) % 2 == 1) {
+		if ((int) (Time.time * 10) % 2 == 1) {
 			imi.sprite = RedS;
 		} else {
 			imi.sprite=Colo;
@@ -2051,7 +2051,7 @@ public class Play3Script : MonoBehaviour {
 			} else {
 				CanQuit.enabled = false;
 				Time.timeScale=1f;
-			};
+			}
 		}
 
 
@@ -2108,7 +2108,7 @@ public class Play3Script : MonoBehaviour {
 				for (int j=1; j<21; j++) {
 					gox=GameObject.Find("Button"+j.ToString());
 					imx=gox.GetComponent<Image>();
-					if ((imx.sprite == BlackS)) {
+					if (imx.sprite == BlackS) {
 						if(gox.transform.position.y<Vter)
 						{
 							Vter=gox.transform.position.y;
@@ -2298,7 +2298,7 @@ public class Play3Script : MonoBehaviour {
 			} else {
 				Res="99";
 			}
-			return (Res);
+			return Res;
 			}
 
 	/// <summary>
@@ -2499,7 +2499,7 @@ public class Play3Script : MonoBehaviour {
 	/// </summary>
 	public void TopClick() {
 		ClickS.Play ();
-		GooglePlayGames.PlayGamesPlatform.Activate();
+		PlayGamesPlatform.Activate();
 		PlayerPrefs.SetInt ("PlayGame", 1);
 		Social.localUser.Authenticate( (bool success) => {
 			if (success) {
