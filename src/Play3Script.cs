@@ -960,7 +960,7 @@ public class Play3Script : MonoBehaviour {
 					gox1=GameObject.Find("Button"+i.ToString());
 					imx1=gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS) {
-						// The added !KetThuc stops a second failure from firing inside the same
+						// The !KetThuc stops a second failure from firing inside the same
 						// loop after the first one has already ended the run.
 						if(gox.transform.position.y>gox1.transform.position.y&& !KetThuc)
 						{
